@@ -246,10 +246,9 @@ namespace CPS_NoneDisplay.Data
 
         #region 读出
         /// <summary>
-        /// Parses into a scratch object first and copies into dat only when the root element was
-        /// found. Any parse error, or too few attributes, makes it return false and leaves dat
-        /// unchanged. The operation password is the one exception: it goes straight into
-        /// FormProgressBar.
+        /// Parses into a scratch object first and copies into dat, and the operation password into
+        /// FormProgressBar, only when the root element was found. Without it, or on any parse
+        /// error, or too few attributes, it returns false and leaves both unchanged.
         /// </summary>
         public bool read(string path, DataApplication dat)
         {
@@ -261,6 +260,7 @@ namespace CPS_NoneDisplay.Data
                 // whole read fails.
                 int i = 0;
                 bool ATTag = false;
+                string optPwd = FormProgressBar.OptPwd;
                 XmlReader xRea = XmlReader.Create(path);
                 string rea;
                 while (xRea.Read())
@@ -324,10 +324,7 @@ namespace CPS_NoneDisplay.Data
                             dat1.dataSysInfor.Save = int.Parse(xRea.GetAttribute(3));
                             dat1.dataSysInfor.Scanmode = int.Parse(xRea.GetAttribute(4));
                             dat1.dataSysInfor.ProgramPwd = xRea.GetAttribute(5);
-                            // Written at once to the shared static field, before the root check
-                            // and before parsing finishes, so it changes even if the read later
-                            // fails.
-                            FormProgressBar.OptPwd = xRea.GetAttribute(6);
+                            optPwd = xRea.GetAttribute(6);
                             dat1.dataSysInfor.VoxLv = int.Parse(xRea.GetAttribute(7));
                             dat1.dataSysInfor.VoxDelay = int.Parse(xRea.GetAttribute(8));
                             dat1.dataSysInfor.Tail = int.Parse(xRea.GetAttribute(9));
@@ -368,10 +365,9 @@ namespace CPS_NoneDisplay.Data
                     }
                 }
                 xRea.Close();
-                // Without the root element, nothing parsed is applied, yet the method still
-                // returns true.
                 if (ATTag == true)
                 {
+                    FormProgressBar.OptPwd = optPwd;
                     dat.dataRadioInfo.Model = dat1.dataRadioInfo.Model;
                     dat.dataRadioInfo.SerialNumber = dat1.dataRadioInfo.SerialNumber;
                     dat.dataRadioInfo.SoftwareVersion = dat1.dataRadioInfo.SoftwareVersion;
@@ -423,7 +419,7 @@ namespace CPS_NoneDisplay.Data
                     // the existing table object.
                     Array.Copy(dat1.dataSysInfor.Frequency_Measuring_Code_Table,dat.dataSysInfor.Frequency_Measuring_Code_Table,dat1.dataSysInfor.Frequency_Measuring_Code_Table.Length);
                 }
-                return true;
+                return ATTag;
             }
             catch
             {

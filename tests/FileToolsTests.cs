@@ -98,7 +98,19 @@ namespace CPS_NoneDisplay.Tests
             FormProgressBar.OptPwd = "kept";
             string before = Saved(dat);
 
-            Assert.False(fileTools.read(Write("<AT>" + Radio + Channel.Replace("发射功率=\"1\"", "发射功率=\"x\"") + SystemInfo + "</AT>"), dat));
+            Assert.False(fileTools.read(Write("<AT>" + Radio + Channel + SystemInfo + "<可编程按键 可编程按键1_短按=\"x\" /></AT>"), dat));
+
+            Assert.Equal(before, Saved(dat));
+        }
+
+        [Fact]
+        public void FileWithoutRootFailsAndChangesNothing()
+        {
+            DataApplication dat = Distinct();
+            FormProgressBar.OptPwd = "kept";
+            string before = Saved(dat);
+
+            Assert.False(fileTools.read(Write("<CONFIG>" + Radio + Channel + SystemInfo + "</CONFIG>"), dat));
 
             Assert.Equal(before, Saved(dat));
         }
