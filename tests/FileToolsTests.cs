@@ -1,6 +1,5 @@
 using System.IO;
 using System.Text;
-using CPS_NoneDisplay;
 using CPS_NoneDisplay.Data;
 using Xunit;
 
@@ -91,26 +90,16 @@ namespace CPS_NoneDisplay.Tests
             Assert.Equal(0, dat.dataSysInfor.ScrambleFreq);
         }
 
-        [Fact]
-        public void NotANumberFailsAndChangesNothing()
+        [Theory]
+        [InlineData("<AT>" + Radio + Channel + SystemInfo + "<可编程按键 可编程按键1_短按=\"x\" /></AT>")]
+        [InlineData("<CONFIG>" + Radio + Channel + SystemInfo + "</CONFIG>")]
+        public void FailedReadChangesNothing(string xml)
         {
             DataApplication dat = Distinct();
             FormProgressBar.OptPwd = "kept";
             string before = Saved(dat);
 
-            Assert.False(fileTools.read(Write("<AT>" + Radio + Channel + SystemInfo + "<可编程按键 可编程按键1_短按=\"x\" /></AT>"), dat));
-
-            Assert.Equal(before, Saved(dat));
-        }
-
-        [Fact]
-        public void FileWithoutRootFailsAndChangesNothing()
-        {
-            DataApplication dat = Distinct();
-            FormProgressBar.OptPwd = "kept";
-            string before = Saved(dat);
-
-            Assert.False(fileTools.read(Write("<CONFIG>" + Radio + Channel + SystemInfo + "</CONFIG>"), dat));
+            Assert.False(fileTools.read(Write(xml), dat));
 
             Assert.Equal(before, Saved(dat));
         }
