@@ -88,8 +88,8 @@ namespace CPS_NoneDisplay.Data
                                                               "繁忙锁定" ,                                                             
                                                               "跳频",
                                                               "测码",
-                                                              "扰频",
                                                               "压扩",
+                                                              "扰频",
                                                               "码字",
                                                               "测码类型"                                                                                                                                                      
                                                              };
@@ -261,7 +261,7 @@ namespace CPS_NoneDisplay.Data
                 int i = 0;
                 bool ATTag = false;
                 string optPwd = FormProgressBar.OptPwd;
-                XmlReader xRea = XmlReader.Create(path);
+                using XmlReader xRea = XmlReader.Create(path);
                 string rea;
                 while (xRea.Read())
                 {
