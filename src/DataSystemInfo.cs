@@ -296,16 +296,12 @@ namespace CPS_NoneDisplay.Data
             get { return txScanReginDelayTime; }
             set { txScanReginDelayTime = value; }
         }
-        /// <summary>
-        /// The field carries the bare name and the property carries the "1" suffix, the reverse of
-        /// the rest of this class.
-        /// </summary>
-        private int ScanReturnType = 0;
+        private int scanReturnType = 0;
 
-        public int ScanReturnType1
+        public int ScanReturnType
         {
-            get { return ScanReturnType; }
-            set { ScanReturnType = value; }
+            get { return scanReturnType; }
+            set { scanReturnType = value; }
         }
         
         /// <summary>
