@@ -265,20 +265,20 @@ namespace CPS_NoneDisplay.Data
             set { priorCh = value; }
         }
 
-        private int flyBcakA = 0;
+        private int flyBackA = 0;
 
-        public int FlyBcakA
+        public int FlyBackA
         {
-            get { return flyBcakA; }
-            set { flyBcakA = value; }
+            get { return flyBackA; }
+            set { flyBackA = value; }
         }
 
-        private int flyBcakB = 0;
+        private int flyBackB = 0;
 
-        public int FlyBcakB
+        public int FlyBackB
         {
-            get { return flyBcakB; }
-            set { flyBcakB = value; }
+            get { return flyBackB; }
+            set { flyBackB = value; }
         }
 
         private int rxScanReginDelayTime = 2;
