@@ -1,5 +1,4 @@
 using System;
-using System.Xml.Serialization;
 using System.Xml;
 using System.IO;
 
@@ -23,7 +22,7 @@ namespace CPS_NoneDisplay.Data
         /// document may already be in the stream. Closing the writer may also close the stream
         /// passed in.
         /// </summary>
-        public bool save(Stream path, DataApplication dat)
+        public bool save(Stream stream, DataApplication dat)
         {
             bool result = false;
             XmlWriterSettings xmlWriterSetting = new XmlWriterSettings();
@@ -31,7 +30,7 @@ namespace CPS_NoneDisplay.Data
             // Putting each attribute on its own line makes the long attribute lists easier to
             // compare by hand.
             xmlWriterSetting.NewLineOnAttributes = true;
-            XmlWriter xWri = XmlWriter.Create(path, xmlWriterSetting);
+            XmlWriter xWri = XmlWriter.Create(stream, xmlWriterSetting);
             try
             {
                 xWri.WriteStartDocument();
@@ -262,14 +261,12 @@ namespace CPS_NoneDisplay.Data
                 bool ATTag = false;
                 string optPwd = FormProgressBar.OptPwd;
                 using XmlReader xRea = XmlReader.Create(path);
-                string rea;
                 while (xRea.Read())
                 {
-                    rea = xRea.Name;
                     // The reader also visits end tags, which carry the same names. End tags have
                     // no attributes, so GetAttribute(0) throws on them, and the whole read returns
                     // false whenever an element with a case below has a separate end tag.
-                    switch (rea)
+                    switch (xRea.Name)
                     {
                         
                         case theNameOfCompany:
