@@ -173,10 +173,6 @@ namespace CPS_NoneDisplay.Data
             set { lowBattAlarm = value; }
         }
 
-        /// <summary>
-        /// Fields declared below the constructor still take their initial values before the
-        /// constructor body runs.
-        /// </summary>
         private int emphasis = 1;
 
         public int Emphasis
@@ -304,10 +300,6 @@ namespace CPS_NoneDisplay.Data
             set { scanReturnType = value; }
         }
         
-        /// <summary>
-        /// scrambleFreq and last_set_time are declared here but used by properties earlier in the
-        /// class; member order in C# does not matter for this.
-        /// </summary>
         private int scrambleFreq = 0;     
         private int scanmode = 0;
         private string insertInfo = "";
